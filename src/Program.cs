@@ -30,6 +30,7 @@ namespace RestartManila
             Thread.Sleep(1000);
             _manilaRegKey.SetValue("Enabled", 1);
             SendMessage((IntPtr)HWND_BROADCAST, WM_WININICHANGE, 242, 0);
+            _manilaRegKey.Close();
         }
 
         static void Main(string[] args)
